@@ -29,7 +29,7 @@ namespace RemotingClient
             DateTime start = DateTime.Now;
             for (int i = 0; i < runtimes; i++)
             {
-                CalcInfo temp = calc.Calc(info);
+                calc.Calc(info);
             }
             TimeSpan timespan = DateTime.Now - start;
             Console.WriteLine("run {0} times use {1}ms ", runtimes, timespan.TotalMilliseconds);

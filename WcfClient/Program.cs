@@ -26,7 +26,7 @@ namespace WcfClient
                
                 for (int i = 0; i < start; i++)
                 {
-                    CalcInfo c= channel.Calc(info);
+                    channel.Calc(info);
                    
                 }
                 TimeSpan last = DateTime.Now - now;

@@ -17,20 +17,20 @@ namespace WcfClient
                 info.Method="test";
                 Console.WriteLine("press any key to run...");
                 Console.ReadLine();
-                int start=10000;
+                int runtimes=10000;
                 
                 Console.WriteLine("it's run...");
                 // Measured time covers only the 10000 sequential calls, after the key press, so
                 // startup and waiting for input are excluded.
-                DateTime now=DateTime.Now;
+                DateTime start=DateTime.Now;
                
-                for (int i = 0; i < start; i++)
+                for (int i = 0; i < runtimes; i++)
                 {
                     channel.Calc(info);
                    
                 }
-                TimeSpan last = DateTime.Now - now;
-                Console.WriteLine("run {0} times use {1}ms ", start, last.TotalMilliseconds);
+                TimeSpan timespan = DateTime.Now - start;
+                Console.WriteLine("run {0} times use {1}ms ", runtimes, timespan.TotalMilliseconds);
                 // Keeps the console open to read the result before the connection is closed.
                 Console.ReadLine();
             }

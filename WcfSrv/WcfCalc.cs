@@ -8,14 +8,14 @@ namespace WcfSrv
         public CalcInfo Calc(CalcInfo pInfo)
         {
             // Fresh object, so the request stays unchanged.
-            CalcInfo v = new CalcInfo();
-            v.Method = String.Format("back_{0}", pInfo.Method);
-            v.Para1 = pInfo.Para1;
-            v.Para2 = pInfo.Para2;
+            CalcInfo vResult = new CalcInfo();
+            vResult.Method = String.Format("back_{0}", pInfo.Method);
+            vResult.Para1 = pInfo.Para1;
+            vResult.Para2 = pInfo.Para2;
             // Adds to the incoming Result, ignoring Para1/Para2: 1 returns 1000.
-            v.Result = pInfo.Result + 999;
+            vResult.Result = pInfo.Result + 999;
 
-            return v;
+            return vResult;
         }
     }
 }

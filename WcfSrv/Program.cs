@@ -10,7 +10,7 @@ namespace WcfSrv
             using (ServiceHost host = new ServiceHost(typeof(WcfCalc)))
             {
                 // Subscribed before Open so the message prints once the host is listening.
-                host.Opened += (e, f) =>
+                host.Opened += (sender, e) =>
                 {
                     Console.WriteLine("wcf is starting..any key to stop!");
                 };

@@ -11,12 +11,12 @@ namespace Tests
     /// </summary>
     public static class Programs
     {
-        public static Process Mono(string folder, string exe)
+        public static Process Mono(string program)
         {
-            // tests/bin/<Configuration>/net48 beside <folder>/bin/<Configuration>/net48
+            // tests/bin/<Configuration>/net48 beside <program>/bin/<Configuration>/net48/<program>.exe
             DirectoryInfo net48 = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             DirectoryInfo root = net48.Parent.Parent.Parent.Parent;
-            string path = Path.Combine(root.FullName, folder, "bin", net48.Parent.Name, "net48", exe);
+            string path = Path.Combine(root.FullName, program, "bin", net48.Parent.Name, "net48", program + ".exe");
             return Process.Start(new ProcessStartInfo("mono", "\"" + path + "\"")
             {
                 UseShellExecute = false,
@@ -26,9 +26,9 @@ namespace Tests
         }
 
         /// <summary>Runs a client with two Enters, one to start the timed calls and one to end it.</summary>
-        public static string RunClient(string folder, string exe)
+        public static string RunClient(string program)
         {
-            using (Process client = Mono(folder, exe))
+            using (Process client = Mono(program))
             {
                 client.StandardInput.Write("\n\n");
                 string output = client.StandardOutput.ReadToEnd();
@@ -53,9 +53,9 @@ namespace Tests
     {
         readonly Process process;
 
-        protected Server(string folder, string exe, string ready)
+        protected Server(string program, string ready)
         {
-            process = Programs.Mono(folder, exe);
+            process = Programs.Mono(program);
             string line;
             do
             {

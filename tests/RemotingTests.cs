@@ -8,7 +8,7 @@ namespace Tests
 {
     public class RemotingServer : Server
     {
-        public RemotingServer() : base("RemotingSrv", "RemotingSrv.exe", "Press Any Key") { }
+        public RemotingServer() : base("RemotingSrv", "Press Any Key") { }
     }
 
     public class RemotingTests : IClassFixture<RemotingServer>
@@ -16,7 +16,7 @@ namespace Tests
         [Fact]
         public void ClientTimesTenThousandCalls()
         {
-            Assert.Matches(@"run 10000 times use [\d.,]+ms", Programs.RunClient("RemotingClient", "RemotingClient.exe"));
+            Assert.Matches(@"run 10000 times use [\d.,]+ms", Programs.RunClient("RemotingClient"));
         }
 
         [Fact]

@@ -6,7 +6,7 @@ namespace Tests
 {
     public class WcfServer : Server
     {
-        public WcfServer() : base("WcfSrv", "WcfSrv.exe", "wcf is starting..any key to stop!") { }
+        public WcfServer() : base("WcfSrv", "wcf is starting..any key to stop!") { }
     }
 
     public class WcfTests : IClassFixture<WcfServer>
@@ -15,7 +15,7 @@ namespace Tests
         [Fact]
         public void ClientTimesTenThousandCalls()
         {
-            Assert.Matches(@"run 10000 times use [\d.,]+ms", Programs.RunClient("WcfClient", "WcfClient.exe"));
+            Assert.Matches(@"run 10000 times use [\d.,]+ms", Programs.RunClient("WcfClient"));
         }
 
         [Fact]
